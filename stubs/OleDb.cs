@@ -87,7 +87,6 @@ namespace System.Data.OleDb
         public int ExecuteNonQuery()
         {
             Match create = Regex.Match(CommandText, @"^\s*CREATE\s+TABLE\s+\[(.+?)\]\s*\((.*)\)\s*$", RegexOptions.IgnoreCase);
-            Match insert = Regex.Match(CommandText, @"^\s*INSERT\s+INTO\s+\[(.+?)\]\s*\((.*?)\)\s*VALUES", RegexOptions.IgnoreCase);
             if (create.Success)
             {
                 IRow header = connection.Workbook.CreateSheet(create.Groups[1].Value).CreateRow(0);
@@ -98,6 +97,7 @@ namespace System.Data.OleDb
                 }
                 return 0;
             }
+            Match insert = Regex.Match(CommandText, @"^\s*INSERT\s+INTO\s+\[(.+?)\]\s*\((.*?)\)\s*VALUES", RegexOptions.IgnoreCase);
             if (!insert.Success)
             {
                 throw new InvalidOperationException("Syntax error in SQL statement: " + CommandText);
